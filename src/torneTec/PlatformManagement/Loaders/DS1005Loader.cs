@@ -73,6 +73,14 @@ namespace torneTec.PlatformManagement.Loaders
             }
         }
 
+        private unsafe void Dispose_CleanUp()
+        {
+            // Frees the 8 bytes the constructor allocated; the null pointer left behind makes a
+            // second call free nothing.
+            Module1.delete((void*)this.pinternalLoader, 8ul);
+            this.pinternalLoader = null;
+        }
+
         protected virtual void Dispose(bool disposing)
         {
             // Only the explicit Dispose path sets the disposed flag, so repeated Dispose calls

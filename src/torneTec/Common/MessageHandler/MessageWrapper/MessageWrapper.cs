@@ -1,0 +1,6 @@
+namespace torneTec.Common.MessageHandler.MessageWrapper
+{
+    public class MessageWrapper
+    {
+    }
+}

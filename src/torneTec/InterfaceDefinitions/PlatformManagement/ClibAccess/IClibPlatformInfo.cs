@@ -1,0 +1,7 @@
+namespace torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess
+{
+    public interface IClibPlatformInfo
+    {
+        int BoardIndex { get; }
+    }
+}

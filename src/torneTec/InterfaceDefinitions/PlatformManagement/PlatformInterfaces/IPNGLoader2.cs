@@ -1,0 +1,6 @@
+namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
+{
+    public interface IPNGLoader2
+    {
+    }
+}
