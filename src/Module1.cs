@@ -1,4 +1,4 @@
-// Native side of the loader: allocates, constructs and frees DSC1005Loader in native memory.
+// Stand-in for the native side of the loader: allocates, constructs and frees DSC1005Loader in native memory.
 using System.Runtime.InteropServices;
 
 internal static unsafe class Module1
