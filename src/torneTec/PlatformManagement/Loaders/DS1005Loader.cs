@@ -16,8 +16,7 @@ namespace torneTec.PlatformManagement.Loaders
         {
             // Platform info belongs to this loader only when its board number equals the one given
             // at construction.
-            bool retVal = info.BoardIndex == this.boardIndex;
-            return retVal;
+            return info.BoardIndex == this.boardIndex;
         }
 
         public DS1005Loader(int boardIndex)
