@@ -41,7 +41,7 @@ namespace torneTec.PlatformManagement.Loaders
                     // on success the loader owns it.
                     if (!constructed)
                     {
-                        Module1.delete((void*)memory, 8ul);
+                        Module1.delete(memory, 8ul);
                     }
                 }
                 this.pinternalLoader = loader;
@@ -76,7 +76,7 @@ namespace torneTec.PlatformManagement.Loaders
         {
             // Frees the 8 bytes the constructor allocated; the null pointer left behind makes a
             // second call free nothing.
-            Module1.delete((void*)this.pinternalLoader, 8ul);
+            Module1.delete(this.pinternalLoader, 8ul);
             this.pinternalLoader = null;
         }
 
